@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public partial class ShowMemeOnClick : MonoBehaviour
+{
+    public void Show()
+    {
+        Meme.SetActive(true);
+    }
+
+    public void Hide()
+    {
+        Meme.SetActive(false);
+    }
+
+    /// <summary>
+    /// Toggles the picture by its current hierarchy visibility.
+    /// </summary>
+    public void ButtonClicked()
+    {
+        if (Meme.activeInHierarchy)
+        {
+            Hide(); 
+        }
+        else
+        {
+            Show();
+        }
+    }
+}
