@@ -7,6 +7,7 @@ public partial class ExitToMenu : MonoBehaviour
 /// True while the pause text is shown and time is frozen; Escape flips it.
 /// </summary>
 private bool IsPressed;
+    public GameObject Text;
 
     private void ChangeExitButtonVisibility()
     {

@@ -6,6 +6,7 @@ public partial class ScaleGame : MonoBehaviour
     public float cameraMinSize = 0.01f;
     public float cameraMaxSize = 5f;
     public float scrollSpeed = 6f;
+    public SpriteRenderer background;
 
     private void ScaleByMouseScroll()
     {

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class ShowMemeOnClick : MonoBehaviour
 {
+    public GameObject Meme;
+
     public void Show()
     {
         Meme.SetActive(true);
