@@ -8,7 +8,7 @@ public record struct Scene(int buildIndex)
 
 public static class SceneManager
 {
-    // Set by the player: its build list, its scene, and the scene it builds at the frame's end.
+    // Set by the player: its build list, its scene, and the scene to build at the frame's end.
     public static string[] scenesInBuild;
     public static Scene active;
     public static Scene? loading;

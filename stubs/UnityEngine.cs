@@ -1,4 +1,4 @@
-// A plain stand-in for the part of Unity's API that src/ and example/Player.cs call.
+// A plain stand-in for the part of Unity's API that src/ and example/ call.
 using System.Reflection;
 
 namespace UnityEngine;
@@ -83,7 +83,7 @@ public struct Bounds
 {
     public Vector3 min, max;
 
-    public Bounds(Vector3 center, Vector3 size) => (min, max) = (center - size * 0.5f, center + size * 0.5f);
+    public Bounds(Vector3 center, Vector3 size) => (min, max) = (center + size * -0.5f, center + size * 0.5f);
 
     public bool Intersects(Bounds bounds) => min.x <= bounds.max.x && bounds.min.x <= max.x && min.y <= bounds.max.y && bounds.min.y <= max.y;
 }
@@ -92,11 +92,13 @@ public record struct Vector3(float x, float y, float z)
 {
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
 
-    public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);
-
     public static Vector3 operator *(Vector3 a, float d) => new(a.x * d, a.y * d, a.z * d);
 
-    public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * Mathf.Clamp(t, 0, 1);
+    public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
+    {
+        t = Mathf.Clamp(t, 0, 1);
+        return a * (1 - t) + b * t;
+    }
 
     public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
 }
@@ -122,7 +124,7 @@ public static class Screen
 
 public static class Input
 {
-    // Set by the player: the words of the frame's input line, and where the mouse last clicked.
+    // Set by the player: the frame's input words, and where the mouse last clicked.
     public static string[] frame;
     public static Vector3 mousePosition;
 
@@ -141,7 +143,6 @@ public static class Time
 
 public static class Application
 {
-    // Ends the player.
     public static void Quit()
     {
         Console.WriteLine("quit");

@@ -1,4 +1,4 @@
-// Runs the player as a user does and reads what it prints for the last line of input.
+// Runs the player as a user does and reads what it prints for the last input line.
 using System.Diagnostics;
 using Xunit;
 
