@@ -34,6 +34,7 @@ private bool IsPressed;
     {
         if (IsPressed)
         {
+            Time.timeScale = 1;
             // Loads the scene one build index before this one, so the menu must sit directly
             // before it in build order.
             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex - 1);
