@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-public partial class ExitToMenu : MonoBehaviour
+public class ExitToMenu : MonoBehaviour
 { 
 /// <summary>
 /// True while the pause text is shown and time is frozen; Escape flips it.

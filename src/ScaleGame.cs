@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ScaleGame : MonoBehaviour
+public class ScaleGame : MonoBehaviour
 {
     public float zoomSpeed = 0.1f;
     public float cameraMinSize = 0.01f;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ShowMemeOnClick : MonoBehaviour
+public class ShowMemeOnClick : MonoBehaviour
 {
     public GameObject Meme;
 
