@@ -25,19 +25,18 @@ public class ScaleGame : MonoBehaviour
             Vector3 currentPosition = Camera.main.transform.position;
 
             Bounds bounds = background.bounds;
-            float orthoText = Camera.main.orthographicSize;
+            float cameraVerticalExtent = Camera.main.orthographicSize;
             // Half view width equals half height times aspect; size 5 at 1920x1080 gives about
             // 8.9.
-            float cameraHorizontalExtent = orthoText * Screen.width / Screen.height;
-            float minCameraX = bounds.max.x - cameraHorizontalExtent;
-            float maxCameraX = bounds.min.x + cameraHorizontalExtent;
-            float minCameraY = bounds.max.y - orthoText;
-            float maxCameraY = bounds.min.y + orthoText;
+            float cameraHorizontalExtent = cameraVerticalExtent * Screen.width / Screen.height;
+            float maxCameraX = bounds.max.x - cameraHorizontalExtent;
+            float minCameraX = bounds.min.x + cameraHorizontalExtent;
+            float maxCameraY = bounds.max.y - cameraVerticalExtent;
+            float minCameraY = bounds.min.y + cameraVerticalExtent;
 
-            // Names are swapped: maxCameraX is the lower bound. Clamping keeps the view inside the
-            // background while the view is smaller than it.
-            cameraPosition.x = Mathf.Clamp(cameraPosition.x, maxCameraX, minCameraX);
-            cameraPosition.y = Mathf.Clamp(cameraPosition.y, maxCameraY, minCameraY);
+            // Clamping keeps the view inside the background while the view is smaller than it.
+            cameraPosition.x = Mathf.Clamp(cameraPosition.x, minCameraX, maxCameraX);
+            cameraPosition.y = Mathf.Clamp(cameraPosition.y, minCameraY, maxCameraY);
 
             // Pans only part way toward the cursor on each scroll frame.
             Vector3 resultVector = Vector3.Lerp(currentPosition, cameraPosition, zoomSpeed);
