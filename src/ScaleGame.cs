@@ -39,8 +39,7 @@ public class ScaleGame : MonoBehaviour
             cameraPosition.y = Mathf.Clamp(cameraPosition.y, minCameraY, maxCameraY);
 
             // Pans only part way toward the cursor on each scroll frame.
-            Vector3 resultVector = Vector3.Lerp(currentPosition, cameraPosition, zoomSpeed);
-            Camera.main.transform.position = resultVector;
+            Camera.main.transform.position = Vector3.Lerp(currentPosition, cameraPosition, zoomSpeed);
         }
     }
 
